@@ -52,6 +52,35 @@ namespace com.obrotro.wing
                 return validator;
             }
             /* *
+            * Creates a validator from the validation rules file.
+            * On failure the key of the error is set, and null is returned.
+            */
+            private static XmlMessageValidator createValidatorInternal(StaticEnvironmentAdaptor env, string[] outErrorKey)
+            {
+                try
+                {
+                    InputStream in_Renamed = env.getResourceAsStream(RADE_REQUEST_VALIDATION_RULE_FILE);
+                    try
+                    {
+                        outErrorKey[0] = "";
+                        return new XmlMessageRegexValidator(parseRules(in_Renamed));
+                    }
+                    finally
+                    {
+                        in_Renamed.close();
+                    }
+                }
+                catch (IOException)
+                {
+                    outErrorKey[0] = LOG_ERROR_LOAD_FAILED_KEY;
+                }
+                catch (java.lang.IllegalArgumentException)
+                {
+                    outErrorKey[0] = LOG_ERROR_INVALID_RULESET_KEY;
+                }
+                return null;
+            }
+            /* *
             * Parses validation rules.
             */
             [JavaThrownExceptions("2;java/io/UnsupportedEncodingException;java/io/IOException;")]

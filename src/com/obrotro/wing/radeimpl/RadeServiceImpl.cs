@@ -97,6 +97,7 @@ namespace com.obrotro.wing
             private const string ELEMENT_SERVERADDRESS = "ServerAddress";
             private const string ELEMENT_USERNAME = "UserName";
             private const string ELEMENT_LICENSETYPE = "LicenseType";
+            private const string ELEMENT_ERRORID = "ErrorId";
 
             /*
 			* 	Mandatory element names.
@@ -106,6 +107,15 @@ namespace com.obrotro.wing
             private static readonly string[] MANDATORY_REQUESTRESETSESSION_ELEMENTS;
             private static readonly string[] MANDATORY_APPINFO_ELEMENTS;
             private static readonly string[] MANDATORY_USERID_ELEMENTS;
+
+            static RadeServiceImpl()
+            {
+                MANDATORY_REQUESTAPPSTARTFAILED_ELEMENTS = new string[] { ELEMENT_ROUTING, ELEMENT_TICKET, ELEMENT_REASON };
+                MANDATORY_REQUESTPRELAUNCHERROR_ELEMENTS = new string[] { ELEMENT_ROUTING, ELEMENT_CLIENTNAME, ELEMENT_REASON };
+                MANDATORY_REQUESTRESETSESSION_ELEMENTS = new string[] { ELEMENT_ROUTING, ELEMENT_CLIENTID, ELEMENT_SERVERADDRESS };
+                MANDATORY_APPINFO_ELEMENTS = new string[] { ELEMENT_INNAME, ELEMENT_FNAME };
+                MANDATORY_USERID_ELEMENTS = new string[] { ELEMENT_USERNAME };
+            }
 
             public RadeServiceImpl(StaticEnvironmentAdaptor env, Configuration config, XmlMessageValidator messageValidator) :base()
             {
@@ -338,6 +348,45 @@ error = generateSpecificResponseError(response, PARSE_ERROR);
 				string result = marshal.MarshallMessageUTF8(radeResponse);
 				return result;
 			}
+			/* *
+			 *	Sets the error id of the response and generates its content.
+			 */
+			private string generateSpecificResponseError(XmlMessage response, string errorId)
+			{
+				response.setObjectField(ELEMENT_ERRORID, errorId);
+				return generateResponseContent(response);
+			}
+			/* *
+			 *	Throws the error id of a response from MPS that carries one.
+			 */
+			[JavaThrownExceptions("1;com/obrotro/wing/radeimpl/RadeException;")]
+			private void handleError(XmlMessage response)
+			{
+				string errorId = (string) (response.getObjectField(ELEMENT_ERRORID));
+				if (errorId != null)
+				{
+					throw new RadeException(errorId);
+				}
+			}
+			/* *
+			 *	Puts a service pool of the XML services of the farm under the farm's name.
+			 *	A farm with no XML service is logged and left out.
+			 */
+			private void generateServicePoolTable(MPSFarmConfig farmConfig)
+			{
+				java.util.ArrayList connectionConfigs = farmConfig.getMPSConnectionConfigs();
+				if (connectionConfigs.size() < 1)
+				{
+					env.getDiagnosticLogger().log(MessageType.ERROR, new LocalizableString(env.getResourceBundleFactory(RESBUNDLE), MSGKEY_INVALIDFARMCONFIG, farmConfig.getFarmName()));
+					return;
+				}
+				ServicePool servicePool = new ServicePool();
+				for (java.util.Iterator i = connectionConfigs.iterator(); i.hasNext(); )
+				{
+					servicePool.add(new MPSService((MPSConnectionConfig) i.next()));
+				}
+				servicePoolTable.put(farmConfig.getFarmName(), servicePool);
+			}
 			private XmlMessage unmarshallRadeProtocol(string xml)
 			{
 				if (com.obrotro.wi.util.Trace.enabled("Launch"))
@@ -479,6 +528,12 @@ error = generateSpecificResponseError(response, PARSE_ERROR);
                 [EditorBrowsable(EditorBrowsableState.Never)]
                 [JavaFlags(32770)]
                 private RadeServiceImpl outerInstance;
+
+                public ServiceContext(RadeServiceImpl outerInstance, XmlMessage request)
+                {
+                    this.outerInstance = outerInstance;
+                    farmName = getFarmNameToConnect((string) (request.getObjectField(ELEMENT_ROUTING)));
+                }
 				/* 
 				 *	@return the farm name
 				 */

@@ -1,0 +1,7 @@
+/* Stand-in for the Visual J# runtime: java.lang.Cloneable. */
+namespace java.lang
+{
+	public interface Cloneable
+	{
+	}
+}
