@@ -59,15 +59,15 @@ namespace com.obrotro.wing
             {
                 try
                 {
-                    InputStream in_Renamed = env.getResourceAsStream(RADE_REQUEST_VALIDATION_RULE_FILE);
+                    InputStream stream = env.getResourceAsStream(RADE_REQUEST_VALIDATION_RULE_FILE);
                     try
                     {
                         outErrorKey[0] = "";
-                        return new XmlMessageRegexValidator(parseRules(in_Renamed));
+                        return new XmlMessageRegexValidator(parseRules(stream));
                     }
                     finally
                     {
-                        in_Renamed.close();
+                        stream.close();
                     }
                 }
                 catch (IOException)
@@ -84,10 +84,10 @@ namespace com.obrotro.wing
             * Parses validation rules.
             */
             [JavaThrownExceptions("2;java/io/UnsupportedEncodingException;java/io/IOException;")]
-            private static StringRegexMap parseRules(InputStream in_Renamed)
+            private static StringRegexMap parseRules(InputStream stream)
             {
                 StringRegexMap ruleSet = new StringRegexMap();
-                PropertyResourceBundle rules = new PropertyResourceBundle(in_Renamed);
+                PropertyResourceBundle rules = new PropertyResourceBundle(stream);
                 Enumeration e = rules.getKeys();
                 while (e.hasMoreElements())
                 {

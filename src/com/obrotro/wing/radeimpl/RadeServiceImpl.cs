@@ -269,15 +269,15 @@ error = generateSpecificResponseError(response, PARSE_ERROR);
 			private string partValidateUserId(XmlMessage message)
 			{
 				string field = null;
-				XmlMessage appInfo = (XmlMessage) (message.getObjectField(ELEMENT_USERID));
-				if (appInfo == null)
+				XmlMessage userId = (XmlMessage) (message.getObjectField(ELEMENT_USERID));
+				if (userId == null)
 				{
 					field = ELEMENT_USERID;
 				}
 				else
 
 				{
-					field = validateFieldsAvailable(appInfo, MANDATORY_USERID_ELEMENTS);
+					field = validateFieldsAvailable(userId, MANDATORY_USERID_ELEMENTS);
 				}
 
 				return field;
@@ -406,8 +406,8 @@ error = generateSpecificResponseError(response, PARSE_ERROR);
 					}
 				}
 
-				XmlMarshall defs = new com.obrotro.xml.RadeProtocol.RadeProtocolMarshaller();
-				XmlMessage request = defs.MessageDataReceived(data);
+				XmlMarshall marshal = new com.obrotro.xml.RadeProtocol.RadeProtocolMarshaller();
+				XmlMessage request = marshal.MessageDataReceived(data);
 				return request;
 			}
 			/* *
@@ -554,11 +554,11 @@ error = generateSpecificResponseError(response, PARSE_ERROR);
                     while (farms.hasMoreTokens())
                     {
                         String delimiters = ":";
-                        StringTokenizer farmName = new StringTokenizer(farms.nextToken(), delimiters);
-                        string firstElement = farmName.nextToken().Trim();
-                        if (firstElement.Equals(WI_FARM_NAME) && farmName.hasMoreTokens())
+                        StringTokenizer farmInfo = new StringTokenizer(farms.nextToken(), delimiters);
+                        string firstElement = farmInfo.nextToken().Trim();
+                        if (firstElement.Equals(WI_FARM_NAME) && farmInfo.hasMoreTokens())
                         {
-                            return farmName.nextToken();
+                            return farmInfo.nextToken();
                         }
                     }
                     return null;
