@@ -55,21 +55,18 @@ namespace com.obrotro.wing
 				{
 					throw new ConfigurationException(new LocalizableString(env.getResourceBundleFactory(RESBUNDLE), errorKeys[0]));
 				}
-				RadeService radeService = new RadeServiceImpl(env, config, extraValidator);
-				return radeService;
+				return new RadeServiceImpl(env, config, extraValidator);
 			}
 			[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 			public override object MemberwiseClone()
 			{
 				global::com.ms.vjsharp.lang.ObjectImpl.clone(this);
-				object obj = base.MemberwiseClone();
-				return obj;
+				return base.MemberwiseClone();
 			}
 			[JavaFlags(4227073)]
 			public override string ToString()
 			{
-				string str = global::com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-				return str;
+				return global::com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 		}
 	}

@@ -47,16 +47,14 @@ namespace com.obrotro.wing
             */
             public virtual string getErrorId()
             {
-                string str = errorId;
-                return str;
+                return errorId;
             }
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             [JavaFlags(4227077)]
             public override object MemberwiseClone()
             {
                 global::com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object obj = base.MemberwiseClone();
-                return obj;
+                return base.MemberwiseClone();
             }
         }
     }

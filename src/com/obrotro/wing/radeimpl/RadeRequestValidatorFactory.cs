@@ -94,22 +94,19 @@ namespace com.obrotro.wing
                     string key = ((string)e.nextElement());
                     ruleSet.put(key, new Regex(rules.getString(key)));
                 }
-                StringRegexMap returnRuleSet = ruleSet;
-                return returnRuleSet;
+                return ruleSet;
             }
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             [JavaFlags(4227077)]
             public virtual object MemberwiseClone()
             {
                 global::com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object obj = base.MemberwiseClone();
-                return obj;
+                return base.MemberwiseClone();
             }
             [JavaFlags(4227073)]
             public override string ToString()
             {
-                string str = global::com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return str;
+                return global::com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
     }

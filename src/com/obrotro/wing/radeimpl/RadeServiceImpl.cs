@@ -214,8 +214,7 @@ error = validateFieldsAvailable(request, MANDATORY_REQUESTRESETSESSION_ELEMENTS)
                 else
                 {
                     response = new ResponseError();
-error = generateSpecificResponseError(response, PARSE_ERROR);
-                    return error;
+                    return generateSpecificResponseError(response, PARSE_ERROR);
                 }
                 if (error != null)
                 {
@@ -235,8 +234,7 @@ error = generateSpecificResponseError(response, PARSE_ERROR);
                     }
                     catch (RadeException ex)
                     {
-                        error = generateSpecificResponseError(response, ex.getErrorId());
-                        return error;
+                        return generateSpecificResponseError(response, ex.getErrorId());
 
                     }
                     error = generateResponseContent(response);
@@ -345,8 +343,7 @@ error = generateSpecificResponseError(response, PARSE_ERROR);
 			private string generateResponseContent(XmlMessage radeResponse)
 			{
 				XmlMarshall marshal = new com.obrotro.xml.RadeProtocol.RadeProtocolMarshaller(new java.lang.Integer(1), new java.lang.Integer(0));
-				string result = marshal.MarshallMessageUTF8(radeResponse);
-				return result;
+				return marshal.MarshallMessageUTF8(radeResponse);
 			}
 			/* *
 			 *	Sets the error id of the response and generates its content.
@@ -407,8 +404,7 @@ error = generateSpecificResponseError(response, PARSE_ERROR);
 				}
 
 				XmlMarshall marshal = new com.obrotro.xml.RadeProtocol.RadeProtocolMarshaller();
-				XmlMessage request = marshal.MessageDataReceived(data);
-				return request;
+				return marshal.MessageDataReceived(data);
 			}
 			/* *
 			 *	Logs a message when all xmlservices failed.
@@ -433,8 +429,7 @@ error = generateSpecificResponseError(response, PARSE_ERROR);
 					throw new RadeException(NO_ROUTE_ERROR, "Invalid farm name");
 				}
 
-				com.obrotro.wing.core.mpssourceimpl.MPSServiceSelector serviceSelector = new com.obrotro.wing.core.mpssourceimpl.MPSServiceSelector(servicePool, env.getDiagnosticLogger());
-				return serviceSelector;
+				return new com.obrotro.wing.core.mpssourceimpl.MPSServiceSelector(servicePool, env.getDiagnosticLogger());
 			}
 			/* *
             *  Log exception with localized locale.
@@ -449,22 +444,19 @@ error = generateSpecificResponseError(response, PARSE_ERROR);
 			 */ 
 			private string validateFieldsAvailable(XmlMessage message)
 			{
-				string mismatch = validateFieldsAvailable(message, message.getXmlTag());
-				return mismatch;
+				return validateFieldsAvailable(message, message.getXmlTag());
 			}
 				[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 				[JavaFlags(4227077)]
 				public virtual object MemberwiseClone()
 				{
 					global::com.ms.vjsharp.lang.ObjectImpl.clone(this);
-					object obj = base.MemberwiseClone();
-					return obj;
+					return base.MemberwiseClone();
 				}
 				[JavaFlags(4227073)]
 				public override string ToString()
 				{
-					string str = global::com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-					return str;
+					return global::com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 				}
 			/* *
 			 *	Validates whether all fields in the array fields is included in the message.
@@ -539,8 +531,7 @@ error = generateSpecificResponseError(response, PARSE_ERROR);
 				 */
                 public virtual string getFarmName()
 				{
-					string str = farmName;
-					return str;
+					return farmName;
 				}
                 /* *
                  * Gets ',' separated farm info and parses it.
@@ -569,14 +560,12 @@ error = generateSpecificResponseError(response, PARSE_ERROR);
 				public virtual object MemberwiseClone()
 				{
 					global::com.ms.vjsharp.lang.ObjectImpl.clone(this);
-					object obj = base.MemberwiseClone();
-					return obj;
+					return base.MemberwiseClone();
 				}
 				[JavaFlags(4227073)]
 				public override string ToString()
 				{
-					string str = global::com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-					return str;
+					return global::com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 				}
             }
         }
