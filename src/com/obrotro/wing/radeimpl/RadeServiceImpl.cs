@@ -136,7 +136,7 @@ namespace com.obrotro.wing
                 int mpsFarmCount = config.getMPSFarmConfigs().size();
                 if (mpsFarmCount < 1)
                 {
-                    throw new ConfigurationException(new LocalizableString(env.getResourceBundleFactory(RESBUNDLE), "RadeBuilder" + ".Config.Log.NoFarms"));
+                    throw new ConfigurationException(new LocalizableString(env.getResourceBundleFactory(RESBUNDLE), RadeBuilderImpl.STR_MSGKEY_NO_FARMS_CONFIGURED));
                 }
                 this.env = env;
                 GlobalConfiguration globalConfig = config.getGlobalConfig();
