@@ -396,11 +396,9 @@ error = validateFieldsAvailable(request, MANDATORY_REQUESTRESETSESSION_ELEMENTS)
 				{
 					data = global::com.ms.vjsharp.lang.StringImpl.getBytes(xml, "UTF8");
 				}
-				catch (java.io.UnsupportedEncodingException exc)
+				catch (java.io.UnsupportedEncodingException)
 				{
-					{
-						data = global::com.ms.vjsharp.lang.StringImpl.getBytes(xml);
-					}
+					data = global::com.ms.vjsharp.lang.StringImpl.getBytes(xml);
 				}
 
 				XmlMarshall marshal = new com.obrotro.xml.RadeProtocol.RadeProtocolMarshaller();
@@ -496,7 +494,7 @@ error = validateFieldsAvailable(request, MANDATORY_REQUESTRESETSESSION_ELEMENTS)
 						string mismatch = validateObject(objectArray[i]);
 						if (mismatch != null)
 						{
-							return "[" + System.Convert.ToString(i) + "]" + mismatch;
+							return "[" + i + "]" + mismatch;
 						}
 					}
 
